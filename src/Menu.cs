@@ -25,6 +25,7 @@ public class Menu : MonoBehaviour
 
     public virtual void Start() 
     {        
+        music = GetComponent<AudioSource>();
     }
 
     /// <summary>
