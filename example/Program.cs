@@ -13,8 +13,8 @@ public static class Program
         ["test0"] = go => go.AddComponent<return_menu>(),
         ["test"] = go => go.AddComponent<return_menu>(),
     };
-    public static string scene;
-    public static MonoBehaviour script;
+    static string scene;
+    static MonoBehaviour script;
 
     public static void Load(string name)
     {
