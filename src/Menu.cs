@@ -56,7 +56,7 @@ public class Menu : MonoBehaviour
         for (int n = 0; n < i; n++) {
             // GUILayout.Window returns the dragged position, so it is stored back to keep the
             // move.
-            winArrayList[n] = (Rect)GUILayout.Window(n, (Rect)winArrayList[n], AddWindow, "操作方法");
+            winArrayList[n] = GUILayout.Window(n, (Rect)winArrayList[n], AddWindow, "操作方法");
         }
         GUI.skin = MenuGUIskins;		//加载皮肤包      
         GUI.DrawTexture(new Rect(0, 0, 1024, 768), MainBgPic);
