@@ -52,8 +52,8 @@ public class Menu : MonoBehaviour
     {
         // Count is taken before the loop so a window closed during this pass doesn't shift the
         // loop bound mid-iteration.
-        int i = winArrayList.Count;
-        for (int n = 0; n < i; n++) {
+        int windowCount = winArrayList.Count;
+        for (int n = 0; n < windowCount; n++) {
             // GUILayout.Window returns the dragged position, so it is stored back to keep the
             // move.
             winArrayList[n] = GUILayout.Window(n, (Rect)winArrayList[n], AddWindow, "操作方法");
@@ -67,7 +67,7 @@ public class Menu : MonoBehaviour
         
         if (GUI.Button(new Rect(412, 430, 180, 80), "", "Help")) {
             // Uses the count from before this pass, so at most one help window is open.
-            if (i < 1) {
+            if (windowCount < 1) {
                 winArrayList.Add(new Rect(winArrayList.Count * 100, 50, 150, 100));
             }
         }
